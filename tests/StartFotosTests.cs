@@ -1,0 +1,32 @@
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class StartFotosTests {
+  [Theory]
+  [InlineData(false, "Thank you for your support of our work!")]
+  [InlineData(true, "感谢您对我们的工作感兴趣！")]
+  public void StartMenuPublishesTheHelpOfTheChosenLanguage(bool chinese, string help) {
+    Scene.Open("startFotos", chinese);
+
+    Assert.StartsWith(help, globalne.helpVsebTren);
+    Assert.True(globalne.semVstartFile);
+    Assert.Equal("StartRspFts", globalne.ZgornjiLevelIme);
+    Assert.Equal("PlantLeafStructure", globalne.naslednjaScenaIme);
+  }
+
+  [Theory]
+  [InlineData("gumbphotosystemIIanimVse", "photosystemIIDanimVse", "earlier")]
+  [InlineData("gumbCalvCyPhases", "CalvCyPhasesD", "objektAnim0")]
+  [InlineData("gumbcalvinCycle", "calvinCycleD", "earlier")]
+  public void ChapterButtonLoadsItsScene(string button, string scene, string aslObjektIme) {
+    Scene.Open("startFotos");
+    globalne.aslObjektIme = "earlier";
+
+    Scene.Object(button).GetComponent<Button>().onClick.Invoke();
+
+    Assert.Equal(scene, SceneManager.GetActiveScene().name);
+    Assert.False(globalne.semVstartFile);
+    Assert.Equal(aslObjektIme, globalne.aslObjektIme);
+  }
+}
