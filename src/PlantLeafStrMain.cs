@@ -330,8 +330,9 @@ public class PlantLeafStrMain : MonoBehaviour {
   }
  }
  void skrijVsaOzadja() {
-   // Covers rows 0..kmrNo-1, the same rows napolniVidnaInSkritaOzadjaO fills.
-   for (int i = 0; i < kmrNo; i++) {
+   // Covers every row of vidnaOzadja, which names each background once, the same rows
+   // napolniVidnaInSkritaOzadjaO fills.
+   for (int i = 0; i < vidnaOzadja.GetLength(0); i++) {
      for (int c = 0; c < vidnaOzadjaArDol; c++) {
       if (vidnaOzadjaO[i, c]) {vidnaOzadjaO[i, c].SetActive(false);}
     }
@@ -340,7 +341,7 @@ public class PlantLeafStrMain : MonoBehaviour {
  void napolniVidnaInSkritaOzadjaO() {
    // Resolves names into GameObjects once. GameObject.Find returns only active objects, so the
    // backgrounds must be active when this runs.
-   for (int i = 0; i < kmrNo; i++) {
+   for (int i = 0; i < vidnaOzadja.GetLength(0); i++) {
      for (int c = 0; c < vidnaOzadjaArDol; c++) {
        // Empty names are skipped. A name with no matching object leaves the cell null, and the
        // show and hide loops skip null cells.

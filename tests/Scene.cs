@@ -26,6 +26,19 @@ static class Scene {
     return Object(name).GetComponent<Renderer>().enabled;
   }
 
+  // kam0Mov stands where the preset camera kamN stands, and sees as it does.
+  public static void AtViewpoint(int n) {
+    Transform kam = Object("kam" + n).transform, kam0Mov = globalne.kam0Mov.transform;
+    Assert.Equal(kam.position.ToString(), kam0Mov.position.ToString());
+    SameRotation(kam.rotation, kam0Mov.rotation);
+    Assert.Equal(kam.GetComponent<Camera>().fieldOfView, kam0Mov.GetComponent<Camera>().fieldOfView, 3);
+  }
+
+  public static void SameRotation(Quaternion expected, Quaternion actual) {
+    Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }, new[] { actual.x, actual.y, actual.z, actual.w },
+      (a, b) => System.Math.Abs(a - b) < 1e-4f);
+  }
+
   public static void Frames(int count) {
     for (int frame = 0; frame < count; frame++) Host.Frame(Program.Step);
   }

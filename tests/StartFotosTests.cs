@@ -16,6 +16,7 @@ public class StartFotosTests {
   }
 
   [Theory]
+  [InlineData("gumbPlantLeafStructure", "PlantLeafStructureD", "earlier")]
   [InlineData("gumbphotosystemIIanimVse", "photosystemIIDanimVse", "earlier")]
   [InlineData("gumbCalvCyPhases", "CalvCyPhasesD", "objektAnim0")]
   [InlineData("gumbcalvinCycle", "calvinCycleD", "earlier")]
