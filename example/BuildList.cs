@@ -5,9 +5,16 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public static class BuildList {
+  // The organelle groups that the animal-cell tour's tables name.
+  public static readonly string[] organelleGroups = {
+    "celmemPrerez", "centrosoma", "ERR", "ERS", "GolgC", "intermFil", "lizos", "microfil", "mikrot",
+    "mitohNotr", "mitohZun", "nmemNotr", "nmemZun", "nPore", "nucleus", "nuclous", "perox", "ribosomi"
+  };
+
   public static void Register() {
     Host.buildList["startFotos"] = StartMenu;
     Host.buildList["PlantLeafStructureD"] = PlantLeafStructure;
+    Host.buildList["animCellII"] = AnimalCell;
     // Blank placeholders: their chapters' scripts are not part of this project.
     foreach (string placeholder in new[] { "photosystemIIDanimVse", "CalvCyPhasesD", "calvinCycleD" }) {
       Host.buildList[placeholder] = () => { };
@@ -31,6 +38,21 @@ public static class BuildList {
     Backgrounds();
     new GameObject("objektAnim0Englg");
     new GameObject("objektAnim0Chnlg");
+  }
+
+  static void AnimalCell() {
+    animCellIImain tour = MovingCamera().AddComponent<animCellIImain>();
+    tour.gumbPlay = new Texture();
+    tour.gumbInfo = new Texture();
+    tour.gumbInfoClose = new Texture();
+    Viewpoints(10, true);
+    foreach (string group in organelleGroups) {
+      Part(group);
+      Rendered(group + "Englg");
+      Rendered(group + "Chnlg");
+    }
+    Backgrounds();
+    Wire("gumbInfo", tour.gumbInfoUkaz);
   }
 
   // The moving camera, with globalne on it; the chapter's script is added after.

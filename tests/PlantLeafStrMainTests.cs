@@ -25,9 +25,7 @@ public class PlantLeafStrMainTests {
   public void OpeningShowsTheFirstViewpointsBackgroundOnlyWhenBackgroundsAreOn(bool backgrounds) {
     Scene.Open("PlantLeafStructureD", backgrounds: backgrounds);
 
-    for (int n = 0; n < 10; n++) {
-      Assert.Equal(backgrounds && n == 0, Scene.Object("Ozadje360-" + n).activeSelf);
-    }
+    Scene.Backgrounds(backgrounds ? 0 : -1);
   }
 
   [Fact]

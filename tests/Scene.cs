@@ -39,6 +39,13 @@ static class Scene {
       (a, b) => System.Math.Abs(a - b) < 1e-4f);
   }
 
+  // Only Ozadje360-shown is active; -1: none is.
+  public static void Backgrounds(int shown) {
+    for (int n = 0; n < 10; n++) {
+      Assert.Equal(n == shown, Scene.Object("Ozadje360-" + n).activeSelf);
+    }
+  }
+
   public static void Frames(int count) {
     for (int frame = 0; frame < count; frame++) Host.Frame(Program.Step);
   }
