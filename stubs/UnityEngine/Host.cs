@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: the host's side that the Unity player keeps to itself: the build
 // list, one frame step and a queued click.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -17,7 +18,7 @@ namespace UnityEngine {
     // Start once, Update, the coroutines running when the frame began, then OnGUI.
     public static void Frame(float step) {
       Time.deltaTime = step * Time.timeScale;
-      var running = MonoBehaviour.coroutines.ToArray();
+      IEnumerator[] running = MonoBehaviour.coroutines.ToArray();
       foreach (MonoBehaviour behaviour in Live()) {
         if (!behaviour.started && Loaded(behaviour)) {
           behaviour.started = true;
@@ -25,8 +26,8 @@ namespace UnityEngine {
         }
       }
       Send("Update");
-      foreach (var coroutine in running) {
-        if (MonoBehaviour.coroutines.Contains(coroutine) && !coroutine.routine.MoveNext()) MonoBehaviour.coroutines.Remove(coroutine);
+      foreach (IEnumerator coroutine in running) {
+        if (MonoBehaviour.coroutines.Contains(coroutine) && !coroutine.MoveNext()) MonoBehaviour.coroutines.Remove(coroutine);
       }
       Send("OnGUI");
       GUI.click = null;

@@ -8,12 +8,12 @@ namespace UnityEngine {
   }
 
   public class MonoBehaviour : Behaviour {
-    internal static readonly List<(MonoBehaviour owner, IEnumerator routine)> coroutines = new List<(MonoBehaviour, IEnumerator)>();
+    internal static readonly List<IEnumerator> coroutines = new List<IEnumerator>();
     internal bool started;
 
     // Runs the routine at once up to its first yield; the frame loop resumes it once a frame.
     public Coroutine StartCoroutine(IEnumerator routine) {
-      if (routine.MoveNext()) coroutines.Add((this, routine));
+      if (routine.MoveNext()) coroutines.Add(routine);
       return new Coroutine();
     }
 
