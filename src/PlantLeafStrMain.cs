@@ -124,7 +124,7 @@ public class PlantLeafStrMain : MonoBehaviour {
     globalne.pinchRotSpeed = 0.5f;
     // animation par
     globalne.helpVsebTren = helpVsebina;
-    globalne.naslednjaScenaIme = "photosystemIIanimVse";
+    globalne.naslednjaScenaIme = "photosystemIIDanimVse";
     for (int c=0; c <= kmrNo; c++) {
       ctrObj[c] = GameObject.Find(ctrIme[c]);
       if (ctrObj[c] == null) { Debug.Log ((c) + "-ti center not found:" + ctrIme[c]);}

@@ -12,7 +12,7 @@ public class startFotos : MonoBehaviour {
     globalne.ZgornjiLevelIme = "StartRspFts";
     globalne.helpVsebTren = helpVsebina;
     // Name of the scene the NEXT button loads from the start menu.
-    globalne.naslednjaScenaIme = "PlantLeafStructure";
+    globalne.naslednjaScenaIme = "PlantLeafStructureD";
     // English is the default when neither language flag is set.
     helpVsebina = helpEngVsebina;
     if (globalne.anglescina) {

@@ -12,7 +12,7 @@ public class StartFotosTests {
     Assert.StartsWith(help, globalne.helpVsebTren);
     Assert.True(globalne.semVstartFile);
     Assert.Equal("StartRspFts", globalne.ZgornjiLevelIme);
-    Assert.Equal("PlantLeafStructure", globalne.naslednjaScenaIme);
+    Assert.Equal("PlantLeafStructureD", globalne.naslednjaScenaIme);
   }
 
   [Theory]
@@ -29,5 +29,17 @@ public class StartFotosTests {
     Assert.Equal(scene, SceneManager.GetActiveScene().name);
     Assert.False(globalne.semVstartFile);
     Assert.Equal(aslObjektIme, globalne.aslObjektIme);
+  }
+
+  // A NEXT button loads the scene that the open scene names.
+  [Theory]
+  [InlineData("startFotos", "PlantLeafStructureD")]
+  [InlineData("PlantLeafStructureD", "photosystemIIDanimVse")]
+  public void NextSceneNameIsOneTheBuildLoads(string open, string next) {
+    Scene.Open(open);
+
+    SceneManager.LoadScene(globalne.naslednjaScenaIme);
+
+    Assert.Equal(next, SceneManager.GetActiveScene().name);
   }
 }
