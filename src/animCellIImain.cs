@@ -458,12 +458,12 @@ void skrijPrejsnjeObjekte () {
       objektiGroupIme = skritiObjekti[actCamNo,sp] + LegendaKoncnica;
       legTr = GameObject.Find(objektiGroupIme).transform;
       if (legTr.GetComponent<Renderer>())legTr.GetComponent<Renderer>().enabled = false;
-      foreach (Transform UNetZxz in legTr) {
-        if (UNetZxz.GetComponent<Renderer>())UNetZxz.GetComponent<Renderer>().enabled = false;
-        foreach (Transform UNetZxze in UNetZxz) {
-          if (UNetZxze.GetComponent<Renderer>())UNetZxze.GetComponent<Renderer>().enabled = false;
-          foreach (Transform UNetZxzo in UNetZxze) {
-            if (UNetZxzo.GetComponent<Renderer>())UNetZxzo.GetComponent<Renderer>().enabled = false;
+      foreach (Transform al in legTr) {
+        if (al.GetComponent<Renderer>())al.GetComponent<Renderer>().enabled = false;
+        foreach (Transform be in al) {
+          if (be.GetComponent<Renderer>())be.GetComponent<Renderer>().enabled = false;
+          foreach (Transform ce in be) {
+            if (ce.GetComponent<Renderer>())ce.GetComponent<Renderer>().enabled = false;
 				}
 			}
 		}
@@ -474,12 +474,12 @@ for (int sp = 0; sp < skritiObjektiArDol; sp++) {
       objektiGroupIme = skritiObjekti[actCamNo,sp];
       legTr = GameObject.Find(objektiGroupIme).transform;
       if (legTr.GetComponent<Renderer>())legTr.GetComponent<Renderer>().enabled = false;
-      foreach (Transform UNetZxz in legTr) {
-        if (UNetZxz.GetComponent<Renderer>())UNetZxz.GetComponent<Renderer>().enabled = false;
-        foreach (Transform UNetZxze in UNetZxz) {
-          if (UNetZxze.GetComponent<Renderer>())UNetZxze.GetComponent<Renderer>().enabled = false;
-          foreach (Transform UNetZxzo in UNetZxze) {
-            if (UNetZxzo.GetComponent<Renderer>())UNetZxzo.GetComponent<Renderer>().enabled = false;
+      foreach (Transform al in legTr) {
+        if (al.GetComponent<Renderer>())al.GetComponent<Renderer>().enabled = false;
+        foreach (Transform be in al) {
+          if (be.GetComponent<Renderer>())be.GetComponent<Renderer>().enabled = false;
+          foreach (Transform ce in be) {
+            if (ce.GetComponent<Renderer>())ce.GetComponent<Renderer>().enabled = false;
 				}
 			}
 		}
@@ -521,12 +521,12 @@ void skrijVseObjekte() {
               legendeGroupIme = vidniObjekti[actCamNo,z]+LegendaKoncnica;
               legTr = GameObject.Find(legendeGroupIme).transform;
               if (legTr.GetComponent<Renderer>())legTr.GetComponent<Renderer>().enabled = false;
-              foreach (Transform glavnTlsLg in legTr) {
-                if (glavnTlsLg.GetComponent<Renderer>())glavnTlsLg.GetComponent<Renderer>().enabled = false;
-                foreach (Transform glavni in glavnTlsLg) {
-                  if (glavni.GetComponent<Renderer>())glavni.GetComponent<Renderer>().enabled = false;
-                  foreach (Transform pinchLg in glavni) {
-                    if (pinchLg.GetComponent<Renderer>())pinchLg.GetComponent<Renderer>().enabled = false;
+              foreach (Transform al in legTr) {
+                if (al.GetComponent<Renderer>())al.GetComponent<Renderer>().enabled = false;
+                foreach (Transform be in al) {
+                  if (be.GetComponent<Renderer>())be.GetComponent<Renderer>().enabled = false;
+                  foreach (Transform ce in be) {
+                    if (ce.GetComponent<Renderer>())ce.GetComponent<Renderer>().enabled = false;
                   }
                 }
               }
@@ -548,12 +548,12 @@ void skrijVseObjekte() {
               legendeGroupIme = vidniObjekti[actCamNo,ze]+LegendaKoncnica;
               legTr = GameObject.Find(legendeGroupIme).transform;
               if (legTr.GetComponent<Renderer>())legTr.GetComponent<Renderer>().enabled = true;
-              foreach (Transform UNetZxz in legTr) {
-                if (UNetZxz.GetComponent<Renderer>())UNetZxz.GetComponent<Renderer>().enabled = true;
-                foreach (Transform UNetZxze in UNetZxz) {
-                  if (UNetZxze.GetComponent<Renderer>())UNetZxze.GetComponent<Renderer>().enabled = true;
-                  foreach (Transform UNetZxzr in UNetZxze) {
-                    if (UNetZxzr.GetComponent<Renderer>())UNetZxzr.GetComponent<Renderer>().enabled = true;
+              foreach (Transform al in legTr) {
+                if (al.GetComponent<Renderer>())al.GetComponent<Renderer>().enabled = true;
+                foreach (Transform be in al) {
+                  if (be.GetComponent<Renderer>())be.GetComponent<Renderer>().enabled = true;
+                  foreach (Transform ce in be) {
+                    if (ce.GetComponent<Renderer>())ce.GetComponent<Renderer>().enabled = true;
                   }
                 }
               }
@@ -680,9 +680,9 @@ void pokaziPravoLegendo (){ //legenda ki bo pri teh objektih pokazala names
 		for (int z = 0; z < vidnaOzadjaArDol; z++) {
 			if (vidnaOzadja[w,z].Length>0) { 
 				objektiGroupIme = vidnaOzadja[w,z];
-				GameObject UNetZxxO = GameObject.Find (objektiGroupIme);
-				if (UNetZxxO) {
-					vidnaOzadjaO[w,z]=UNetZxxO;
+				GameObject objektiGroupO = GameObject.Find (objektiGroupIme);
+				if (objektiGroupO) {
+					vidnaOzadjaO[w,z]=objektiGroupO;
 					}
 			}
 		}
@@ -691,9 +691,9 @@ void pokaziPravoLegendo (){ //legenda ki bo pri teh objektih pokazala names
 		for (int z = 0; z < skritaOzadjaArDol; z++) {
 			if (skritaOzadja[w,z].Length>0) { 
 				objektiGroupIme = skritaOzadja[w,z];
-				GameObject UNetZxxO = GameObject.Find (objektiGroupIme);
-				if (UNetZxxO) {
-					skritaOzadjaO[w,z]=UNetZxxO;
+				GameObject objektiGroupO = GameObject.Find (objektiGroupIme);
+				if (objektiGroupO) {
+					skritaOzadjaO[w,z]=objektiGroupO;
 					}
 			}
 		}
