@@ -286,11 +286,11 @@ string[,] skritaOzadja = {
         // these rotations, so the moving camera arrives looking at the centre. Every kamN and cenN
         // for N below kmrNo must exist in the scene for this line to work.
         kmrObj[kt].transform.LookAt(ctrObj[kt].transform);
-        (kmrObj[kt].GetComponent("Camera") as Camera).enabled = false;//skrije vse kamere v sceni
+        kmrObj[kt].GetComponent<Camera>().enabled = false;//skrije vse kamere v sceni
 		}
         globalne.kam0Mov.transform.position = kmrObj[0].transform.position; //transform actCam na prvega v sceni
         globalne.kam0Mov.transform.rotation = kmrObj[0].transform.rotation;
-        (globalne.kam0Mov.GetComponent("Camera") as Camera).enabled = true;
+        globalne.kam0Mov.GetComponent<Camera>().enabled = true;
 		globalne.kam0Mov.GetComponent<Camera>().fieldOfView = kmrObj[0].GetComponent<Camera>().fieldOfView;
         globalne.kam0Mov.transform.LookAt(ctrObj[0].transform);
         print(globalne.centerTrenutni + "actCam0="  + actCamNo);

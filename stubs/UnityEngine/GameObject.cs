@@ -30,10 +30,6 @@ namespace UnityEngine {
       return components.OfType<T>().FirstOrDefault();
     }
 
-    public Component GetComponent(string type) {
-      return components.FirstOrDefault(c => c.GetType().Name == type);
-    }
-
     public T AddComponent<T>() where T : Component, new() {
       T component = new T { gameObject = this };
       components.Add(component);
